@@ -85,8 +85,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("ConnectModem", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int num = this.ocx.ConnectModem(strComName, nComRate, nSoftID);
-                return num;
+                return this.ocx.ConnectModem(strComName, nComRate, nSoftID);
             }
             finally
             {
@@ -135,8 +134,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("DisconnectModem", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int num = this.ocx.DisconnectModem();
-                return num;
+                return this.ocx.DisconnectModem();
             }
             finally
             {
@@ -155,8 +153,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("GetCommName", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                string commName = this.ocx.GetCommName();
-                return commName;
+                return this.ocx.GetCommName();
             }
             finally
             {
@@ -171,8 +168,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("GetCommRate", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int commRate = this.ocx.GetCommRate();
-                return commRate;
+                return this.ocx.GetCommRate();
             }
             finally
             {
@@ -187,8 +183,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("GetConnectComName", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                string connectComName = this.ocx.GetConnectComName();
-                return connectComName;
+                return this.ocx.GetConnectComName();
             }
             finally
             {
@@ -203,8 +198,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("GetModemType", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int modemType = this.ocx.GetModemType();
-                return modemType;
+                return this.ocx.GetModemType();
             }
             finally
             {
@@ -219,8 +213,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("GetRecvFlag", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                bool recvFlag = this.ocx.GetRecvFlag();
-                return recvFlag;
+                return this.ocx.GetRecvFlag();
             }
             finally
             {
@@ -235,8 +228,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("GetSendFlag", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                bool sendFlag = this.ocx.GetSendFlag();
-                return sendFlag;
+                return this.ocx.GetSendFlag();
             }
             finally
             {
@@ -251,8 +243,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("GetSendRate", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int sendRate = this.ocx.GetSendRate();
-                return sendRate;
+                return this.ocx.GetSendRate();
             }
             finally
             {
@@ -267,8 +258,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("GetTaskCount", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int taskCount = this.ocx.GetTaskCount();
-                return taskCount;
+                return this.ocx.GetTaskCount();
             }
             finally
             {
@@ -283,8 +273,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("IsConnected", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                bool flag = this.ocx.IsConnected();
-                return flag;
+                return this.ocx.IsConnected();
             }
             finally
             {
@@ -302,8 +291,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("IsConnecting", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int num = this.ocx.IsConnecting();
-                return num;
+                return this.ocx.IsConnecting();
             }
             finally
             {
@@ -318,8 +306,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("IsFreeStatus", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                bool flag = this.ocx.IsFreeStatus();
-                return flag;
+                return this.ocx.IsFreeStatus();
             }
             finally
             {
@@ -374,8 +361,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("SendSms", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int num = this.ocx.SendSms(strPhoneNumber, strSmsContent, nSmsIndex);
-                return num;
+                return this.ocx.SendSms(strPhoneNumber, strSmsContent, nSmsIndex);
             }
             finally
             {
@@ -393,8 +379,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("SendSignifySms", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int num = this.ocx.SendSignifySms(strPhoneNumber, strSmsContent, nSmsIndex);
-                return num;
+                return this.ocx.SendSignifySms(strPhoneNumber, strSmsContent, nSmsIndex);
             }
             finally
             {
@@ -413,8 +398,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("SetModemType", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int num = this.ocx.SetModemType(nType);
-                return num;
+                return this.ocx.SetModemType(nType);
             }
             finally
             {
@@ -429,8 +413,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("SetRecvFlag", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int num = this.ocx.SetRecvFlag(bRecvFlag);
-                return num;
+                return this.ocx.SetRecvFlag(bRecvFlag);
             }
             finally
             {
@@ -445,8 +428,7 @@ namespace AxWelsaVio
                 {
                     throw new AxHost.InvalidActiveXStateException("SetSendFlag", AxHost.ActiveXInvokeKind.MethodInvoke);
                 }
-                int num = this.ocx.SetSendFlag(bSendFlag);
-                return num;
+                return this.ocx.SetSendFlag(bSendFlag);
             }
             finally
             {

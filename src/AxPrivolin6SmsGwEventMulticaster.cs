@@ -17,26 +17,22 @@ namespace AxWelsaVio
 
         public virtual void ConnectStatus(int nStatus)
         {
-            _DPrivolin6SmsGwEvents_ConnectStatusEvent connectStatusEvent = new _DPrivolin6SmsGwEvents_ConnectStatusEvent(nStatus);
-            this.parent.RaiseOnConnectStatus(this.parent, connectStatusEvent);
+            this.parent.RaiseOnConnectStatus(this.parent, new _DPrivolin6SmsGwEvents_ConnectStatusEvent(nStatus));
         }
 
         public virtual void Recvsms(string strPhoneNumber, string strSmsContent, short nYear, short nMonth, short nDay, short nHour, short nMinute, short nSecond)
         {
-            _DPrivolin6SmsGwEvents_RecvsmsEvent recvsmsEvent = new _DPrivolin6SmsGwEvents_RecvsmsEvent(strPhoneNumber, strSmsContent, nYear, nMonth, nDay, nHour, nMinute, nSecond);
-            this.parent.RaiseOnRecvsms(this.parent, recvsmsEvent);
+            this.parent.RaiseOnRecvsms(this.parent, new _DPrivolin6SmsGwEvents_RecvsmsEvent(strPhoneNumber, strSmsContent, nYear, nMonth, nDay, nHour, nMinute, nSecond));
         }
 
         public virtual void SendReport(string strSendNumber, string strSendTime, string strRecvTime)
         {
-            _DPrivolin6SmsGwEvents_SendReportEvent sendReportEvent = new _DPrivolin6SmsGwEvents_SendReportEvent(strSendNumber, strSendTime, strRecvTime);
-            this.parent.RaiseOnSendReport(this.parent, sendReportEvent);
+            this.parent.RaiseOnSendReport(this.parent, new _DPrivolin6SmsGwEvents_SendReportEvent(strSendNumber, strSendTime, strRecvTime));
         }
 
         public virtual void SendSmsResult(short nResult, int nIndex, string strPhoneNumber, string strSmsContent)
         {
-            _DPrivolin6SmsGwEvents_SendSmsResultEvent sendSmsResultEvent = new _DPrivolin6SmsGwEvents_SendSmsResultEvent(nResult, nIndex, strPhoneNumber, strSmsContent);
-            this.parent.RaiseOnSendSmsResult(this.parent, sendSmsResultEvent);
+            this.parent.RaiseOnSendSmsResult(this.parent, new _DPrivolin6SmsGwEvents_SendSmsResultEvent(nResult, nIndex, strPhoneNumber, strSmsContent));
         }
     }
 }
