@@ -1,7 +1,6 @@
 namespace AxWelsaVio
 {
     using System.ComponentModel;
-    using System.Runtime.CompilerServices;
     using System.Windows.Forms;
     using WelsaVio;
 
@@ -101,7 +100,7 @@ namespace AxWelsaVio
             try
             {
                 this.eventMulticaster = new AxPrivolin6SmsGwEventMulticaster(this);
-                this.cookie = new ConnectionPointCookie(RuntimeHelpers.GetObjectValue(this.ocx), this.eventMulticaster, typeof(WelsaVio._DPrivolin6SmsGwEvents));
+                this.cookie = new ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(WelsaVio._DPrivolin6SmsGwEvents));
             }
             catch
             {
