@@ -23,7 +23,7 @@ namespace AxWelsaVio
         /// Typed interface to the live control, set in AttachInterfaces. While it is null, every
         /// public method throws InvalidActiveXStateException instead of calling through.
         /// </summary>
-        private WelsaVio._DTERRY6SmsGw ocx;
+        private _DTERRY6SmsGw ocx;
         public event _DPrivolin6SmsGwEvents_ConnectStatusEventHandler ConnectStatus;
         public event _DPrivolin6SmsGwEvents_SendSmsResultEventHandler SendSmsResult;
         public event _DPrivolin6SmsGwEvents_RecvsmsEventHandler Recvsms;
@@ -65,7 +65,7 @@ namespace AxWelsaVio
         {
             try
             {
-                this.ocx = (WelsaVio._DTERRY6SmsGw) this.GetOcx();
+                this.ocx = (_DTERRY6SmsGw) this.GetOcx();
             }
             catch
             {
@@ -100,7 +100,7 @@ namespace AxWelsaVio
             try
             {
                 this.eventMulticaster = new AxPrivolin6SmsGwEventMulticaster(this);
-                this.cookie = new ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(WelsaVio._DPrivolin6SmsGwEvents));
+                this.cookie = new ConnectionPointCookie(this.ocx, this.eventMulticaster, typeof(_DPrivolin6SmsGwEvents));
             }
             catch
             {

@@ -6,7 +6,7 @@ namespace AxWelsaVio
     /// The event sink that CreateSink hands to the control's connection point. Each call from the
     /// control becomes the matching event of the parent host, with the host as sender.
     /// </summary>
-    public class AxPrivolin6SmsGwEventMulticaster : WelsaVio._DPrivolin6SmsGwEvents
+    public class AxPrivolin6SmsGwEventMulticaster : _DPrivolin6SmsGwEvents
     {
         private AxPrivolin6SmsGw parent;
 
